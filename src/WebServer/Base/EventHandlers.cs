@@ -10,4 +10,14 @@ namespace Plugin.EvbeNor.App.WebServer.Base
     public delegate void EventOnInfo(object sender, InfoEventArgs args);
 
     public delegate void EventOnWarning(object sender, InfoEventArgs args);
+
+    public class RouteEventArgs
+    {
+        public string Path { get; set; }
+    }
+
+    public class InfoEventArgs
+    {
+        public string Message { get; set; }
+    }
 }
